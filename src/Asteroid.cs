@@ -14,4 +14,20 @@ public class Asteroid : MonoBehaviour
     public float maxLifetime; // Tiempo máximo de vida
     public AudioSource audioSource; // Fuente de audio
     public AudioClip scoreSound; // Efecto de sonido al ser destruido
+
+    /// <summary>
+    /// Método que detecta el choque del asteroide con una bala
+    /// </summary>
+    /// <param name="collision">Colisión detectada</param>
+    private void OnCollisionEnter2D(Collision2D collision)
+    {
+        // Si el asteroide choca con una bala
+        if (collision.gameObject.GetComponent<Bullet>() != null)
+        {
+            // Sumar el puntaje y destruir la bala y el asteroide
+            FindObjectOfType<GameManager>().AsteroidDestroyed(this);
+            Destroy(collision.gameObject);
+            Destroy(this.gameObject);
+        } // fin IF
+    } // fin del método OnCollisionEnter2D
 }

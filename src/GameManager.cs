@@ -86,7 +86,29 @@ public partial class GameManager : MonoBehaviour
 
         // Exhibir la cantidad total de puntaje en la pantalla
         this.scoreText.text = "" + this.score;
+
+        // Reproducir el efecto de sonido del Asteroid destruido
+        asteroid.audioSource.PlayOneShot(asteroidSound);
     } // fin del método AsteroidDestroyed
+
+    /// <summary>
+    /// Método que hace reaparecer al jugador en el centro de la pantalla
+    /// </summary>
+    private void Respawn()
+    {
+        // Colocar al jugador en el centro y mostrarlo
+        this.player.transform.position = Vector3.zero;
+        this.player.gameObject.SetActive(true);
+    } // fin del método Respawn
+
+    /// <summary>
+    /// Método que muestra la pantalla de juego terminado
+    /// </summary>
+    private void GameOver()
+    {
+        // Mostrar la pantalla de juego terminado
+        this.gameOverScreen.SetActive(true);
+    } // fin del método GameOver
 
     /// <summary>
     /// Método para reiniciar el juego
