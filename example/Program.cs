@@ -29,8 +29,8 @@ SceneManager.LoadScene("Game");
 for (string line; (line = System.Console.ReadLine()) != null;)
 {
     string[] words = line.Split(' ');
-    Player player = Object.FindObjectOfType<Player>(); // only a shown ship is found
-    if (words[0] == "crash" && player != null)
+    // Only a shown ship is found, and can be hit.
+    if (words[0] == "crash" && Object.FindObjectOfType<Player>() is Player player)
         Hit(Copy(asteroidPrefab), player);
     if (words[0] == "shot")
     {

@@ -99,9 +99,8 @@ namespace UnityEngine
         public static void MoveOn(float seconds)
         {
             float end = now + seconds;
-            while (pending.Count > 0 && pending.Min(p => p.at) <= end)
+            while (pending.Count > 0 && pending.MinBy(p => p.at) is var next && next.at <= end)
             {
-                var next = pending.MinBy(p => p.at);
                 pending.Remove(next);
                 now = next.at;
                 next.run();
