@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public partial class GameManager : MonoBehaviour
+public class GameManager : MonoBehaviour
 {
     // Declaración de atributos
     public Player player; // Nave del jugador
