@@ -64,9 +64,6 @@ public class GameManager : MonoBehaviour
     /// <param name="asteroid">Estado del Asteroide</param>
     public void AsteroidDestroyed(Asteroid asteroid)
     {
-        // Asignar a ScoreSound el efecto de sonido del Asteroid destruido
-        AudioClip asteroidSound = asteroid.scoreSound;
-
         // Estructura IF-ELSE para validar el puntaje según el tamaño del Asteroid
         if (asteroid.size < 0.7f)
         {
@@ -88,7 +85,7 @@ public class GameManager : MonoBehaviour
         this.scoreText.text = "" + this.score;
 
         // Reproducir el efecto de sonido del Asteroid destruido
-        asteroid.audioSource.PlayOneShot(asteroidSound);
+        asteroid.audioSource.PlayOneShot(asteroid.scoreSound);
     } // fin del método AsteroidDestroyed
 
     /// <summary>
